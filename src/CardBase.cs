@@ -1,0 +1,75 @@
+using UnityEngine;
+
+/// <summary>
+/// Skeleton bender.
+/// 骨骼处理类
+/// </summary>
+public partial class CardBase : MonoBehaviour {
+
+	private Mesh mesh;
+	
+	float speed = 20.0f;
+	
+	private float rotation;
+	
+	private float LaShen;
+	private float LaShenChangdu;
+	private float z;
+	
+	// 步骤
+	// Use this for initialization
+	void Awake () {
+	}
+	
+	/// <summary>
+	/// k goes up at every multiple of 5, so k equals j/5 + 1. k of 2 or 3 turns bones r_5 to r_14
+	/// to 180.
+	/// </summary>
+	public void flipHide () {
+		rotation = 0;
+		LaShen = 0;
+		StartCoroutine(ienumeratorFilp((now) => {
+			int i,j,k = 0;
+			for (j = 0; j <= 100; j++) {
+				i = j % 5;
+				if (i == 0) {
+					k++;
+				}
+				if (k == 2 || k == 3) {
+					// Bones r_0 to r_100 must exist, or FindBone returns null and this throws.
+					tex_list[now].Skeleton.FindBone("r_"+j).Rotation = 180;
+				}
+			}
+		}));
+	}
+	
+	public void flipShow () {
+		rotation = 0;
+		LaShen = 0;
+		StartCoroutine(ienumeratorFilp((now) => {
+			int j,k = 0;
+			for (j = 0; j <= 100; j++) {
+				int i = j % 5;
+				if (i == 0) {
+					k++;
+				}
+				// k is already 1 at j = 0, so only bones r_0 to r_4 are reset.
+				if (k == 1 || k == 0) {
+					mx.Skeleton.FindBone("r_"+j).Rotation = 0;
+				}
+			}
+		}));
+	}
+	
+	public void reset () {
+		mx.Skeleton.FindBone("r_0").X = 0;
+		int i,j;
+		for (j = 0; j <= 100; j++) {
+			i = j % 5;
+			// All 101 r_ bones go back to 0, and b_1 and b_2 go back to 85 and 95.
+			mx.Skeleton.FindBone("r_"+j).Rotation = 0;
+			mx.Skeleton.FindBone("b_1").Rotation = 85;
+			mx.Skeleton.FindBone("b_2").Rotation = 95;
+		}
+	}
+}

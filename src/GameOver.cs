@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class GameOver : MonoBehaviour {
+
+	/// <summary>
+	/// Set in Awake; GameController calls setScore through this field when the game ends.
+	/// </summary>
+	public static GameOver self;
+	
+	public GameObject replay_obj;
+	public GameObject review_obj;
+	public GameObject share_obj;
+	public GameObject top_obj;
+	public GameObject new_obj;
+	public GameObject best_label;
+	public GameObject score_label;
+	
+	void Awake () {
+		self = this;
+	}
+	
+	void Start () {
+	}
+	
+	public void setScore () {
+	}
+	
+	void upEffect (GameObject obj) {
+	}
+	
+	void downEffect (GameObject obj) {
+	}
+	
+	void Update () {
+	}
+}
