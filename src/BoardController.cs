@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public partial class BoardController : MonoBehaviour {
@@ -216,10 +217,10 @@ public partial class BoardController : MonoBehaviour {
 			int j_dir;
 			if (dir==-1) {
 				i_dir = 0;
-				j_dir = 1;
+				j_dir = 0;
 			} else {
 				i_dir = 0;
-				j_dir = j_Max-1;
+				j_dir = 0;
 			}
 			GameObject obj;
 			for (i = 0; i < i_Max; i++) {
@@ -357,10 +358,10 @@ public partial class BoardController : MonoBehaviour {
 			int i_dir;
 			int j_dir;
 			if (n==-2) {
-				i_dir = 1;
+				i_dir = 0;
 				j_dir = 0;
 			} else {
-				i_dir = i_Max-1;
+				i_dir = 0;
 				j_dir = 0;
 			}
 			GameObject obj;
@@ -402,5 +403,86 @@ public partial class BoardController : MonoBehaviour {
 	}
 	
 	private void getI_J_DIR (ref int i, ref int j, ref int i_dir, ref int j_dir, Slide.Direction dir) {
+	}
+	
+	public enum SlideTo {
+		Left,
+		Right,
+		Up
+	}
+	
+	// 正在合并的卡片数
+	private int moving = 0;
+	
+	// 滑动: left -1, right -2, up 2, down 1
+	public void move (Slide.Direction dir) {
+		dir_type = dir == Slide.Direction.left ? -1 : dir == Slide.Direction.right ? -2 :
+			dir == Slide.Direction.up ? 2 : dir == Slide.Direction.down ? 1 : 0;
+		copyBoardDataToTmp();
+		moveCare();
+		StartCoroutine(settle());
+	}
+	
+	// 合并: the card goes toward the target cell and back, then the target cell takes the merged
+	// value and the source cell is emptied.
+	IEnumerator ChangeCell (GameObject card, int i, int j, int to_i, int to_j, System.Action<int> callback, SlideTo slideTo) {
+		moving++;
+		Vector3 p = card.transform.localPosition;
+		yield return nudge(card, (board_obj[to_i,to_j].transform.localPosition - p) * 0.5f);
+		int r = top_obj.GetComponent<BombEffect>().playing ? 1 : 2;
+		board_data[to_i,to_j] = r;
+		board_data[i,j] = 0;
+		Global.score += r;
+		moving--;
+		callback(r);
+	}
+	
+	IEnumerator ChangeTween (GameObject card, SlideTo slideTo) {
+		if (slideTo == SlideTo.Left) return nudge(card, new Vector3(-2, 0, 0));
+		if (slideTo == SlideTo.Right) return nudge(card, new Vector3(2, 0, 0));
+		return nudge(card, new Vector3(0, 2, 0));
+	}
+	
+	// Out by d and back in 0.2 s of game time.
+	IEnumerator nudge (GameObject card, Vector3 d) {
+		Vector3 p = card.transform.localPosition;
+		for (float t = 0; t < 0.2f; t += Time.deltaTime) {
+			card.transform.localPosition = p + d * ((t < 0.1f ? t : 0.2f - t) * 10);
+			yield return null;
+		}
+		card.transform.localPosition = p;
+	}
+	
+	// When every merge of the swipe has ended: one new card if a cell is empty, and the game is
+	// over once the board is full and nothing can merge.
+	IEnumerator settle () {
+		while (moving > 0) {
+			yield return null;
+		}
+		if (!isFull()) {
+			putNewCard(1);
+		}
+		if (isFull() && !canMerge()) {
+			GameController.self._gotoGameOver();
+		}
+	}
+	
+	bool isFull () {
+		foreach (int v in board_data) {
+			if (v == 0) return false;
+		}
+		return true;
+	}
+	
+	// On a full board moveCare merges only a pair at the edge: columns 0 and 1 (left, down),
+	// columns 2 and 3 (right), rows 2 and 3 (up).
+	bool canMerge () {
+		for (int k = 0; k < i_Max; k++) {
+			if (board_data[k,0] == board_data[k,1] || board_data[k,2] == board_data[k,3] ||
+				board_data[2,k] == board_data[3,k]) {
+				return true;
+			}
+		}
+		return false;
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -15,6 +16,10 @@ public partial class CardBase : MonoBehaviour {
 	private float LaShen;
 	private float LaShenChangdu;
 	private float z;
+	
+	// 卡片本身的骨骼, 和各面的骨骼
+	public SkeletonAnimation mx;
+	public SkeletonAnimation[] tex_list;
 	
 	// 步骤
 	// Use this for initialization
@@ -70,6 +75,23 @@ public partial class CardBase : MonoBehaviour {
 			mx.Skeleton.FindBone("r_"+j).Rotation = 0;
 			mx.Skeleton.FindBone("b_1").Rotation = 85;
 			mx.Skeleton.FindBone("b_2").Rotation = 95;
+		}
+	}
+	
+	/// <summary>
+	/// Turns the card by speed each frame from 0 to 180, stretched (LaShen, on r_0's X) most at 90,
+	/// and hands callback the index of each face of tex_list once the turn has passed its share.
+	/// </summary>
+	IEnumerator ienumeratorFilp (System.Action<int> callback) {
+		int now = 0;
+		while (rotation < 180) {
+			rotation = System.Math.Min(180, rotation + speed);
+			LaShen = 90 - System.Math.Abs(90 - rotation);
+			mx.Skeleton.FindBone("r_0").X = LaShen;
+			for (; now < tex_list.Length && rotation * tex_list.Length >= 180 * (now + 1); now++) {
+				callback(now);
+			}
+			yield return null;
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public partial class GameController : MonoBehaviour {
@@ -63,5 +64,12 @@ public partial class GameController : MonoBehaviour {
 		// The score is filled in after the layer is activated and before it pops up.
 		GameOver.self.setScore();
 		gameover_layer.GetComponent<LayerScale>().PopUp();
+	}
+	
+	// Shares the score, then lets the game run again.
+	IEnumerator UDShare () {
+		XcodeCall.shareScore();
+		yield return null;
+		Time.timeScale = 1;
 	}
 }

@@ -23,6 +23,16 @@ public class GameOver : MonoBehaviour {
 	}
 	
 	public void setScore () {
+		int best = PlayerPrefs.GetInt("best", 0);
+		// new_obj marks a new best, shown only when the score beats the one kept.
+		new_obj.SetActive(Global.score > best);
+		if (Global.score > best) {
+			best = Global.score;
+			PlayerPrefs.SetInt("best", best);
+		}
+		score_label.GetComponent<RALRENORLabelPng>().setNum(Global.score);
+		best_label.GetComponent<RALRENORLabelPng>().setNum(best);
+		XcodeCall.submitScore(Global.score);
 	}
 	
 	void upEffect (GameObject obj) {

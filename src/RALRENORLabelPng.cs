@@ -52,9 +52,20 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 	public float Change_time;
 	private float[] Data_Move_Time;
 	
+	private float nextUpdateTime;
+	private Vector3 size;
+	
 	// 步骤
 	void Awake () {
 		nextUpdateTime = Time.time;
+		_transform = transform;
+		size = transform.localScale;
+		// An int has at most 10 digits.
+		obj_list = new GameObject[10];
+		tk2d_list = new tk2dSprite[10];
+		isMove = new bool[10];
+		Data_Move_Time = new float[10];
+		Change_obj_list = new GameObject[10,1];
 	}
 	
 	// 逻辑函数
@@ -132,6 +143,9 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 		// Both arrays must have at least New_Length entries before a number is shown.
 		isMove[i] = true;
 		Data_Move_Time[i] = Change_time;
+		// Placed at its place value, then moved JULI down; opCtrl rolls it back up.
+		Change_obj_list[i,0] = showDigit(i, j, new Vector3(-juli, 0, 0));
+		SwitchTheData(i, flag);
 	}
 	
 	void Chang_Num_add_type1 (int i, int j, float juli) {
@@ -177,5 +191,53 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 			Destroy(obj_list[i]);
 		}
 		Max_Length = 0;
+	}
+	
+	/// <summary>
+	/// Digit n at place i (0 is the units), pag_pixel apart in reading order, laid out by type.
+	/// </summary>
+	void type1_showNum (int i, int n) {
+		float k = New_Length-1-i;
+		if (type == TYPE.MID) k -= (New_Length-1)/2f;
+		if (type == TYPE.RIGHT) k -= New_Length-1;
+		showDigit(i, n, new Vector3(k*pag_pixel, k*pag_pixelY, 0));
+	}
+	
+	// A new sprite of pngSprite_prefab for place i; the units place first clears the old number.
+	GameObject showDigit (int i, int n, Vector3 pos) {
+		if (i == 0) {
+			cleanAll();
+		}
+		obj_list[i] = (GameObject)Instantiate(pngSprite_prefab);
+		obj_list[i].transform.parent = _transform;
+		obj_list[i].transform.localPosition = pos;
+		tk2d_list[i] = obj_list[i].GetComponent<tk2dSprite>();
+		tk2d_list[i].SetSprite(preName + n);
+		Max_Length = i+1;
+		return obj_list[i];
+	}
+	
+	// While a new number lands, the label is a little larger.
+	void opCurve () {
+		isAdd = true;
+		_transform.localScale = size * 1.2f;
+	}
+	
+	// Otherwise the label keeps its size, and the rolling digits move up into place over
+	// Change_time.
+	void opCtrl () {
+		if (isAdd) {
+			isAdd = false;
+			_transform.localScale = size;
+		}
+		for (int i = 0; i < Max_Length; i++) {
+			if (isMove[i]) {
+				Data_Move_Time[i] -= WorldTime.deltaTime;
+				isMove[i] = Data_Move_Time[i] > 0;
+				Vector3 p = Change_obj_list[i,0].transform.localPosition;
+				p.y = isMove[i] ? -JULI*Data_Move_Time[i]/Change_time : 0;
+				Change_obj_list[i,0].transform.localPosition = p;
+			}
+		}
 	}
 }

@@ -21,6 +21,12 @@ public class RALRENORMonoBehaviour : MonoBehaviour
         RALRENORLateUpdate();
     }
 
+    // The message that ends a move (iTween's oncomplete): the object takes itself out of the scene.
+    void RALRENORDestroy()
+    {
+        Destroy(gameObject);
+    }
+
     virtual public void RALRENORUpdate()
     {
 

@@ -42,16 +42,37 @@ public class Slide : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
+        if (Input.GetMouseButtonDown(0))
+        {
+            isDown = true;
+            startX = (int)Input.mousePosition.x;
+            startY = (int)Input.mousePosition.y;
+        }
+        if (isDown && Input.GetMouseButtonUp(0))
+        {
+            int dx = (int)Input.mousePosition.x - startX;
+            int dy = (int)Input.mousePosition.y - startY;
+            // A drag shorter than 30 pixels is no swipe.
+            if (System.Math.Abs(dx) + System.Math.Abs(dy) < 30)
+                direction = Direction.no;
+            else if (System.Math.Abs(dx) > System.Math.Abs(dy))
+                direction = dx > 0 ? Direction.right : Direction.left;
+            else
+                direction = dy > 0 ? Direction.up : Direction.down;
+            slide();
+            reset();
+        }
     }
 
     public void reset()
     {
-
+        isDown = false;
+        direction = Direction.no;
     }
 
     public void slide()
     {
-
+        if (direction != Direction.no)
+            BoardController.self.move(direction);
     }
 }
