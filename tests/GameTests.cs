@@ -13,11 +13,16 @@ public class GameTests {
 	static GameController Game { get { return GameController.self; } }
 	const string Stuck = "1212212112122121";
 
-	// The start program's game, its board set to 16 digits, row by row, where given.
+	// The start program's game, its board set where given.
 	static void Start (string cells = null) {
 		Time.timeScale = 1;
 		Program.Load();
-		for (int k = 0; cells != null && k < 16; k++) Board.board_data[k / 4, k % 4] = cells[k] - '0';
+		if (cells != null) Set(cells);
+	}
+
+	// The board as 16 digits, row by row.
+	static void Set (string cells) {
+		for (int k = 0; k < 16; k++) Board.board_data[k / 4, k % 4] = cells[k] - '0';
 	}
 
 	static int Cards () { return Board.board_data.Cast<int>().Count(v => v > 0); }
@@ -83,7 +88,7 @@ public class GameTests {
 		Assert.Equal(16, Cards());
 		Assert.False(Game.gameover_layer.activeSelf);
 		Global.score = PlayerPrefs.GetInt("best", 0) + 1;
-		Board.board_data[3, 0] = 2; Board.board_data[3, 1] = 1; Board.board_data[3, 2] = 2; Board.board_data[3, 3] = 1;
+		Set(Stuck);
 		Program.Run("left");
 		GameOver over = GameOver.self;
 		Assert.True(Game.gameover_layer.activeSelf);
