@@ -60,11 +60,13 @@ public class TTGUIGrid : MonoBehaviour
 			
 			// The z value is kept so each child's depth order survives.
 			float depth = t.localPosition.z;
+			int x = maxPerLine > 0 ? children % maxPerLine : children;
+			int y = maxPerLine > 0 ? children / maxPerLine : 0;
 			
 			if (arrangement == Arrangement.Horizontal)
-				t.localPosition = new Vector3(0,0, depth);
+				t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, depth);
 			else
-				t.localPosition = new Vector3(0,0, depth);
+				t.localPosition = new Vector3(cellWidth * y, -cellHeight * x, depth);
 			
 			++children;
 		}

@@ -136,19 +136,25 @@ public class PartsTests {
 	public void TheGridRepositionsAtStartAndWhenAskedPassingOverInactiveChildren () {
 		TTGUIGrid grid = new GameObject("grid").AddComponent<TTGUIGrid>();
 		grid.hideInactive = true;
-		for (int k = 0; k < 3; k++) {
+		grid.maxPerLine = 2;
+		for (int k = 0; k < 4; k++) {
 			GameObject item = new GameObject("item");
 			item.transform.parent = grid.transform;
 			item.transform.localPosition = new Vector3(5, 5, k);
 		}
-		grid.transform.GetChild(2).gameObject.SetActive(false);
+		grid.transform.GetChild(1).gameObject.SetActive(false);
 		Frames(1);
-		Assert.Equal(new[] { 0f, 0f, 5f }, Enumerable.Range(0, 3).Select(k => grid.transform.GetChild(k).localPosition.x));
-		Assert.Equal(1, grid.transform.GetChild(1).localPosition.z);
-		grid.transform.GetChild(0).localPosition = new Vector3(7, 7, 0);
+		// two to a row, left to right, rows downward
+		Assert.Equal(new[] { 0f, 5f, 200f, 0f }, Enumerable.Range(0, 4).Select(k => grid.transform.GetChild(k).localPosition.x));
+		Assert.Equal(new[] { 0f, 5f, 0f, -200f }, Enumerable.Range(0, 4).Select(k => grid.transform.GetChild(k).localPosition.y));
+		Assert.Equal(2, grid.transform.GetChild(2).localPosition.z);
+		grid.arrangement = TTGUIGrid.Arrangement.Vertical;
+		grid.maxPerLine = 0;
 		grid.repositionNow = true;
 		Frames(1);
-		Assert.Equal(0, grid.transform.GetChild(0).localPosition.x);
+		// one column, downward
+		Assert.Equal(new[] { 0f, 5f, 0f, 0f }, Enumerable.Range(0, 4).Select(k => grid.transform.GetChild(k).localPosition.x));
+		Assert.Equal(new[] { 0f, 5f, -200f, -400f }, Enumerable.Range(0, 4).Select(k => grid.transform.GetChild(k).localPosition.y));
 		Assert.False(grid.repositionNow);
 	}
 }
