@@ -14,7 +14,5 @@ public class AddEffect : MonoBehaviour {
 		foreach (RALRENORLabelPng comp in comps) {
 			comp.setNum(i);
 		}
-		
-		RALRENORLabelPng png = transform.Find("2048").GetComponent<RALRENORLabelPng>();
 	}
 }

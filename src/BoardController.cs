@@ -210,46 +210,34 @@ public partial class BoardController : MonoBehaviour {
 			}
 		}
 		if (dir_type == -1 || dir_type == 1) {
-			int dir = 0;
-			if (dir_type == -1) dir = -1;
-			if (dir_type == 1) dir = 1;
-			int i_dir;
-			int j_dir;
-			if (dir==-1) {
-				i_dir = 0;
-				j_dir = 0;
-			} else {
-				i_dir = 0;
-				j_dir = 0;
-			}
 			GameObject obj;
 			for (i = 0; i < i_Max; i++) {
 				for (j = 3; j > 0; j--) {
-					if (board_data[i+i_dir,j+j_dir] == board_data[i+i_dir,j+j_dir-1] &&
-						board_data[i+i_dir,j+j_dir]>0 &&
-						is_merge[i+i_dir,j+j_dir-1] == true) {
+					if (board_data[i,j] == board_data[i,j-1] &&
+						board_data[i,j]>0 &&
+						is_merge[i,j-1] == true) {
 						if (top_obj.GetComponent<BombEffect>().playing) {
 							// A merged cell is recorded as 1 while BombEffect is playing and as 2
 							// otherwise; the source cell becomes 0.
-							tmp_data[i+i_dir,j+j_dir-1] = 1;
+							tmp_data[i,j-1] = 1;
 						} else {
-							tmp_data[i+i_dir,j+j_dir-1] = 2;
+							tmp_data[i,j-1] = 2;
 						}
-						tmp_data[i+i_dir,j+j_dir] = 0;
+						tmp_data[i,j] = 0;
 						obj = (GameObject)GameObject.Instantiate(effect_smoke_prefab);
 						
 						obj.transform.parent = this.transform;
 						obj.transform.localScale = board_obj[i,j].transform.localScale;
 						obj.transform.localEulerAngles = new Vector3(0,0,0);
-						// With cell_w 10, dir -1 and j 2, the smoke travels from x -20 to x 0.
-						obj.transform.localPosition = new Vector3(20+j*cell_w*dir*2, 20-i*cell_h*2, 0);
+						// With cell_w 10, dir_type -1 and j 2, the smoke travels from x -20 to x 0.
+						obj.transform.localPosition = new Vector3(20+j*cell_w*dir_type*2, 20-i*cell_h*2, 0);
 						// The smoke moves for 0.3 s and then calls RALRENORDestroy on itself, so no
 						// cleanup is needed here.
 						TTGDGInstance.ins.iTween.MoveTo(obj, iTween.Hash(
 
 									"time", 0.3f,
 
-							        "x", 20+(j+dir)*cell_w*dir*2,
+							        "x", 20+(j+dir_type)*cell_w*dir_type*2,
 
 									"y", 20-i*cell_h*2,
 
@@ -352,41 +340,29 @@ public partial class BoardController : MonoBehaviour {
 			}
 		}
 		if (dir_type == -2 || dir_type == 2) {
-			int n = 0;
-			if (dir_type == -2) n = -2;
-			if (dir_type == 2) n = 2;
-			int i_dir;
-			int j_dir;
-			if (n==-2) {
-				i_dir = 0;
-				j_dir = 0;
-			} else {
-				i_dir = 0;
-				j_dir = 0;
-			}
 			GameObject obj;
 			for (j = 0; j < j_Max; j++) {
 				for (i = 3; i > 0; i--) {
-					if (board_data[i+i_dir,j+j_dir] == board_data[i+i_dir-1,j+j_dir] &&
-						board_data[i+i_dir,j+j_dir]>0 &&
-						is_merge[i+i_dir-1,j+j_dir] == true) {
+					if (board_data[i,j] == board_data[i-1,j] &&
+						board_data[i,j]>0 &&
+						is_merge[i-1,j] == true) {
 						if (top_obj.GetComponent<BombEffect>().playing) {
-							tmp_data[i+i_dir-1,j+j_dir] = 1;
+							tmp_data[i-1,j] = 1;
 						} else {
-							tmp_data[i+i_dir-1,j+j_dir] = 2;
+							tmp_data[i-1,j] = 2;
 						}
-						tmp_data[i+i_dir,j+j_dir] = 0;
+						tmp_data[i,j] = 0;
 						obj = (GameObject)GameObject.Instantiate(effect_smoke_prefab);
 						
 						obj.transform.parent = this.transform;
 						obj.transform.localScale = board_obj[i,j].transform.localScale;
 						obj.transform.localEulerAngles = new Vector3(0,0,0);
-						// With cell_h 10, n 2 and i 1, the smoke travels from y -20 to y -40.
-						obj.transform.localPosition = new Vector3(20+j*cell_w*2, 20-i*cell_h*n*2, 0);
+						// With cell_h 10, dir_type 2 and i 1, the smoke travels from y -20 to y -40.
+						obj.transform.localPosition = new Vector3(20+j*cell_w*2, 20-i*cell_h*dir_type*2, 0);
 						TTGDGInstance.ins.iTween.MoveTo(obj, iTween.Hash(
 						        "time", 0.3f,
 						        "x", 20+j*cell_w*2,
-								"y", 20-(i+n)*cell_h*2,
+								"y", 20-(i+dir_type)*cell_h*2,
 								"z", -4, 
 								"islocal", true,
 						        "easetype", iTween.EaseType.linear,

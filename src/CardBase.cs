@@ -68,9 +68,8 @@ public partial class CardBase : MonoBehaviour {
 	
 	public void reset () {
 		mx.Skeleton.FindBone("r_0").X = 0;
-		int i,j;
+		int j;
 		for (j = 0; j <= 100; j++) {
-			i = j % 5;
 			// All 101 r_ bones go back to 0, and b_1 and b_2 go back to 85 and 95.
 			mx.Skeleton.FindBone("r_"+j).Rotation = 0;
 			mx.Skeleton.FindBone("b_1").Rotation = 85;

@@ -72,7 +72,7 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 	public void ChangeNum (int num) {
 		New_num = num;
 		// Digit count, with 0 counted as one digit. For 2048, Log10 gives 3.31, which becomes 4.
-		New_Length = num == 0 ? 1 : (int)System.Math.Log10(System.Convert.ToDouble(num))+1;
+		New_Length = num == 0 ? 1 : (int)System.Math.Log10(num)+1;
 		isChange = true;
 		switch (change_type) {
 			case Change_TYPE.type1:
@@ -91,7 +91,6 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 			isChange = false;
 			
 			int i;
-			int p;
 			int tmp = New_num;
 			
 			switch (change_type) {
@@ -100,7 +99,7 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 						// Digits are taken from the least significant end. 2048 gives 8, 4, 0, 2
 						// for i = 0 to 3.
 						type1_showNum(i, tmp%10);
-						tmp = System.Convert.ToInt32(tmp/10);
+						tmp /= 10;
 						// Every pass sets this to 0.02 s after the current time, so opCtrl waits
 						// that long.
 						nextUpdateTime = WorldTime.time + 0.02f;
@@ -109,23 +108,19 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 				
 				case Change_TYPE.type2:
 					JULI = 28;
-					p = 0;
 					for (i = 0; i < New_Length; i++) {
 						// Each place value sits 28 units further along than the one before it.
-						Chang_Num_add_type2(i, tmp%10, JULI*p, 1);
+						Chang_Num_add_type2(i, tmp%10, JULI*i, 1);
 						
-						tmp = System.Convert.ToInt32(tmp/10);
-						p ++;
+						tmp /= 10;
 					}
 				break;
 				case Change_TYPE.type3:
 					JULI = 28;
-					p = 0;
 					for (i = 0; i < New_Length; i++) {
-						Chang_Num_add_type2(i, tmp%10, JULI*p, 1);
+						Chang_Num_add_type2(i, tmp%10, JULI*i, 1);
 						
-						tmp = System.Convert.ToInt32(tmp/10);
-						p ++;
+						tmp /= 10;
 					}
 				break;
 			}
@@ -169,7 +164,7 @@ public partial class RALRENORLabelPng : RALRENORMonoBehaviour {
 	/// </summary>
 	public void setNum (int n) {
 		New_num = n;
-		New_Length = n == 0 ? 1 : (int)System.Math.Log10(System.Convert.ToDouble(n))+1;
+		New_Length = n == 0 ? 1 : (int)System.Math.Log10(n)+1;
 		isChange = true;
 		switch (change_type) {
 			case Change_TYPE.type1:

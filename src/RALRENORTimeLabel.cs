@@ -27,14 +27,14 @@ public class RALRENORTimeLabel : MonoBehaviour {
 		int j;
 		
 		// Minutes are capped at 99 and seconds stay in 0 to 59. For example, 125 becomes 2 and 5.
-		i = (int)(num/60);
+		i = num/60;
 		if (i > 99) 
 			i = 99;
 		// time_obj[0] shows minutes and time_obj[1] shows seconds. Both must carry a
 		// RALRENORLabelPng.
 		time_obj[0].GetComponent<RALRENORLabelPng>().setNum(i);
 		
-		j = (int)(num%60);
+		j = num%60;
 		if (j > 59)
 			j = 59;
 		time_obj[1].GetComponent<RALRENORLabelPng>().setNum(j);
