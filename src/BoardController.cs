@@ -3,9 +3,6 @@ using UnityEngine;
 
 public partial class BoardController : MonoBehaviour {
 
-	/// <summary>
-	/// Some loops below hard-code 3 as the last index, so they assume both sizes stay 4.
-	/// </summary>
 	public const int i_Max = 4;
 	public const int j_Max = 4;
 	
@@ -86,7 +83,7 @@ public partial class BoardController : MonoBehaviour {
 	
 	// 随机放卡片
 	private void putNewCard (int n) {
-		int abceli;
+		int roll;
 		int new_i;
 		int new_j;
 		if (n > 0) {
@@ -98,8 +95,8 @@ public partial class BoardController : MonoBehaviour {
 					board_data[new_i, new_j] = 1;
 					// Range(0,9) yields 0 to 8, so a new card is 2 with odds 2 in 9 and 1
 					// otherwise.
-					abceli = Random.Range(0,9);
-					if (abceli < 2) {
+					roll = Random.Range(0,9);
+					if (roll < 2) {
 						board_data[new_i, new_j] = 2;
 					}
 					break;
@@ -115,7 +112,7 @@ public partial class BoardController : MonoBehaviour {
 	void cleanIsMergeFlag () {
 		for (int i = 0; i < i_Max; i++) {
 			for (int j = 0; j < j_Max; j++) {
-				is_merge[i,j] = false;;
+				is_merge[i,j] = false;
 			}
 		}
 	}
@@ -212,7 +209,7 @@ public partial class BoardController : MonoBehaviour {
 		if (dir_type == -1 || dir_type == 1) {
 			GameObject obj;
 			for (i = 0; i < i_Max; i++) {
-				for (j = 3; j > 0; j--) {
+				for (j = j_Max-1; j > 0; j--) {
 					if (board_data[i,j] == board_data[i,j-1] &&
 						board_data[i,j]>0 &&
 						is_merge[i,j-1] == true) {
@@ -342,7 +339,7 @@ public partial class BoardController : MonoBehaviour {
 		if (dir_type == -2 || dir_type == 2) {
 			GameObject obj;
 			for (j = 0; j < j_Max; j++) {
-				for (i = 3; i > 0; i--) {
+				for (i = i_Max-1; i > 0; i--) {
 					if (board_data[i,j] == board_data[i-1,j] &&
 						board_data[i,j]>0 &&
 						is_merge[i-1,j] == true) {
